@@ -12,6 +12,37 @@ namespace TeltaRex
 	/// </summary>
 	public partial class FormDiaryMain : System.Windows.Forms.Form
 	{
+		/// 양력 날짜
+		public struct solar_t { public int year, month, day, dayofweek; }
+
+		/// 음력 날짜
+		public struct lunar_t { public int year_lunar, month, day; }
+
+		/// 창을 끌 때 마우스의 폼 기준 위치
+		private System.Drawing.Point ipt_desktopLocation;
+
+		/// 보여주는 연월과 선택된 날
+		private int ii_year, ii_month, ii_day;
+
+		/// 날짜 칸별 label 들
+		private ArrayList ial_dayDate, ial_dayBg, ial_dayIcon, ial_dayLunar, ial_dayMemo1, ial_dayMemo2, ial_dayMemo3;
+
+		/// 이 달 날짜별 음력 (월.일)
+		private string[] is_lunarDay;
+
+		/// 양력 달의 일수 (2월은 코드가 정한다)
+		private static int[] _info_month = {31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31};
+
+		private static System.Globalization.KoreanLunisolarCalendar _calendar = new System.Globalization.KoreanLunisolarCalendar();
+
+		/// 음력 1841 ~ 2043 년의 달 크기 (1: 29일, 2: 30일, 뒤에 윤달이 있으면 3: 29+29, 4: 29+30, 5: 30+29, 6: 30+30)
+		private static int[,] _info_array = makeLunarTable();
+
+		public FormDiaryMain()
+		{
+			InitializeComponent();
+		}
+
 		[STAThread]
 		private static void Main() 
 		{
@@ -19,12 +50,8 @@ namespace TeltaRex
 			////////////////////////////////////////////////////////////////////////////////////////
 			//	비밀번호 확인 관련
 			////////////////////////////////////////////////////////////////////////////////////////
-			String pathString = System.Windows.Forms.Application.StartupPath;
 			OleDbConnection ioin_data = new OleDbConnection();
-			ioin_data.ConnectionString = 
-				"Jet OLEDB:Global Partial Bulk Ops=2;Jet OLEDB:Registry Path=;Jet OLEDB:Database Locking Mode=1;Data Source=\""
-				+ pathString +
-				"\\lanrerelDiary.mdb\";Mode=Share Deny None;Jet OLEDB:Engine Type=5;Provider=\"Microsoft.Jet.OLEDB.4.0\";Jet OLEDB:System database=;Jet OLEDB:SFP=False;persist security info=False;Extended Properties=;Jet OLEDB:Compact Without Replica Repair=False;Jet OLEDB:Encrypt Database=False;Jet OLEDB:Create System Database=False;Jet OLEDB:Don't Copy Locale on Compact=False;User ID=Admin;Jet OLEDB:DataBase Password=<DB_PASSWORD>; Jet OLEDB:Global Bulk Transactions=1";
+			ioin_data.ConnectionString = getDiaryConnectionString();
 						
 			OleDbCommand ioi_command = new OleDbCommand();
 
@@ -76,6 +103,24 @@ namespace TeltaRex
 			//	비밀번호 확인 후 나머지 작업 진행
 			////////////////////////////////////////////////////////////////////////////////////////
 			Application.Run(new FormDiaryMain());
+		}
+
+		/// <summary>
+		/// 다이어리 데이터 베이스 (lanrerelDiary.mdb) 연결 문자열
+		/// </summary>
+		internal static String getDiaryConnectionString()
+		{
+			String pathString = System.Windows.Forms.Application.StartupPath;
+			return
+				"Jet OLEDB:Global Partial Bulk Ops=2;Jet OLEDB:Registry Path=;Jet OLEDB:Database Locking Mode=1;Data Source=\""
+				+ pathString +
+				"\\lanrerelDiary.mdb\";Mode=Share Deny None;Jet OLEDB:Engine Type=5;Provider=\"Microsoft.Jet.OLEDB.4.0\";Jet OLEDB:System database=;Jet OLEDB:SFP=False;persist security info=False;Extended Properties=;Jet OLEDB:Compact Without Replica Repair=False;Jet OLEDB:Encrypt Database=False;Jet OLEDB:Create System Database=False;Jet OLEDB:Don't Copy Locale on Compact=False;User ID=Admin;Jet OLEDB:DataBase Password=<DB_PASSWORD>; Jet OLEDB:Global Bulk Transactions=1";
+		}
+
+		private void pictureBoxBg_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			/// 마우스를 누른 곳의 폼 기준 위치를 기억한다.
+			ipt_desktopLocation = new System.Drawing.Point(System.Windows.Forms.Control.MousePosition.X - this.DesktopLocation.X, System.Windows.Forms.Control.MousePosition.Y - this.DesktopLocation.Y);
 		}
 
 		private void pictureBoxBg_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -509,7 +554,125 @@ namespace TeltaRex
 
 		public void setToday()
 		{
+			/// 오늘을 선택하고 오늘 칸을 표시한다.
+			ii_day = System.DateTime.Now.Day;
+			int j = getWeek(new DateTime(ii_year, ii_month, 1).DayOfWeek.ToString()) + ii_day - 1;
+			((Label)(ial_dayDate[j])).BackColor = System.Drawing.Color.Gold;
+		}
 
+		/// <summary>
+		/// ii_year 년 ii_month 월의 캘린더를 그린다.
+		/// </summary>
+		public void makeCalendar()
+		{
+			/// 모든 칸을 숨긴다.
+			foreach(ArrayList lal_labels in new ArrayList[] { ial_dayBg, ial_dayDate, ial_dayLunar, ial_dayIcon, ial_dayMemo1, ial_dayMemo2, ial_dayMemo3 })
+			{
+				foreach(Label lo_label in lal_labels)
+				{
+					lo_label.Visible = false;
+					lo_label.BackColor = System.Drawing.Color.White;
+				}
+			}
+
+			/// 이 달의 일기를 날짜별로 가져온다.
+			String[] ls_diary = new String[32];
+			OleDbConnection ioin_data = new OleDbConnection();
+			ioin_data.ConnectionString = getDiaryConnectionString();
+			ioin_data.Open();
+
+			OleDbCommand ioi_command = new OleDbCommand(" select diaryDay, diaryText from diaryContents where diaryYear = ? and diaryMonth = ? ", ioin_data);
+			ioi_command.Parameters.AddWithValue("diaryYear", ii_year);
+			ioi_command.Parameters.AddWithValue("diaryMonth", ii_month);
+
+			IDataReader ldr_diary = ioi_command.ExecuteReader();
+			while(ldr_diary.Read())
+			{
+				ls_diary[Convert.ToInt32(ldr_diary[0])] = ldr_diary[1].ToString();
+			}
+			ldr_diary.Close();
+			ioi_command.Dispose();
+			ioin_data.Close();
+
+			/// 1일의 요일 칸부터 날짜를 채운다.
+			febdays(ii_year);
+			int li_firstWeek = getWeek(new DateTime(ii_year, ii_month, 1).DayOfWeek.ToString());
+			lunar_t lo_lunar = new lunar_t();
+
+			for(int li_day = 1 ; li_day <= _info_month[ii_month - 1] ; li_day++)
+			{
+				int j = li_firstWeek + li_day - 1;
+				is_lunarDay[li_day - 1] = SolarToLunar(ii_year, ii_month, li_day, ref lo_lunar) ? lo_lunar.month + "." + lo_lunar.day : "";
+
+				((Label)(ial_dayBg[j])).Visible = true;
+				((Label)(ial_dayDate[j])).Text = li_day.ToString();
+				((Label)(ial_dayDate[j])).Visible = true;
+				((Label)(ial_dayLunar[j])).Text = is_lunarDay[li_day - 1];
+				((Label)(ial_dayLunar[j])).Visible = checkBoxShowLunar.Checked;
+				((Label)(ial_dayIcon[j])).Visible = ls_diary[li_day] != null;
+
+				/// 일기의 앞 세 줄
+				String[] ls_lines = (ls_diary[li_day] + "\n\n").Replace("\r", "").Split('\n');
+				ArrayList[] lal_memos = { ial_dayMemo1, ial_dayMemo2, ial_dayMemo3 };
+				for(int k = 0 ; k < 3 ; k++)
+				{
+					((Label)(lal_memos[k][j])).Text = ls_lines[k];
+					((Label)(lal_memos[k][j])).Visible = true;
+				}
+			}
+		}
+
+		/// <summary>
+		/// 양력을 음력으로 바꿈 (윤달은 그 달의 숫자를 그대로 쓴다)
+		/// </summary>
+		private bool SolarToLunar(int Year, int Month, int Day, ref lunar_t lunar)
+		{
+			/// 날마다 불리므로 음력 1841 ~ 2043 년 밖이면 알리지 않고 false
+			if (Year<1841 || Year>2044)
+				return false;
+
+			DateTime solar = new DateTime(Year, Month, Day);
+			int ly = _calendar.GetYear(solar);
+			int lm = _calendar.GetMonth(solar);
+			int leap = _calendar.GetLeapMonth(ly);
+
+			if (ly<1841 || ly>2043)
+				return false;
+
+			/// 윤달부터는 달의 순번이 하나씩 밀려 있다.
+			if (leap>0 && lm>=leap)
+				lm--;
+
+			lunar.year_lunar = ly;
+			lunar.month = lm;
+			lunar.day = _calendar.GetDayOfMonth(solar);
+			return true;
+		}
+
+		/// <summary>
+		/// KoreanLunisolarCalendar 로 _info_array 를 만든다.
+		/// </summary>
+		private static int[,] makeLunarTable()
+		{
+			int[,] lia_table = new int[203, 12];
+
+			for(int li_year = 1841 ; li_year <= 2043 ; li_year++)
+			{
+				int li_leap = _calendar.GetLeapMonth(li_year);
+
+				/// li_index 는 윤달까지 센 달의 순번
+				for(int li_month = 0, li_index = 1 ; li_month < 12 ; li_month++, li_index++)
+				{
+					int li_code = _calendar.GetDaysInMonth(li_year, li_index) - 28;
+					if(li_index + 1 == li_leap)
+					{
+						li_index++;
+						li_code = li_code * 2 + _calendar.GetDaysInMonth(li_year, li_index) - 28;
+					}
+					lia_table[li_year - 1841, li_month] = li_code;
+				}
+			}
+			return lia_table;
 		}
 
 		private static void febdays(int y)

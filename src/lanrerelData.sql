@@ -1,0 +1,2 @@
+create table lanrerelSetupTable (photoMemo text);
+insert into lanrerelSetupTable (photoMemo) values ('');
