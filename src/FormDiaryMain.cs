@@ -33,6 +33,7 @@ namespace TeltaRex
 		/// 양력 달의 일수 (2월은 코드가 정한다)
 		private static int[] _info_month = {31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31};
 
+		/// 음력 계산
 		private static System.Globalization.KoreanLunisolarCalendar _calendar = new System.Globalization.KoreanLunisolarCalendar();
 
 		/// 음력 1841 ~ 2043 년의 달 크기 (1: 29일, 2: 30일, 뒤에 윤달이 있으면 3: 29+29, 4: 29+30, 5: 30+29, 6: 30+30)
@@ -598,6 +599,7 @@ namespace TeltaRex
 			febdays(ii_year);
 			int li_firstWeek = getWeek(new DateTime(ii_year, ii_month, 1).DayOfWeek.ToString());
 			lunar_t lo_lunar = new lunar_t();
+			ArrayList[] lal_memos = { ial_dayMemo1, ial_dayMemo2, ial_dayMemo3 };
 
 			for(int li_day = 1 ; li_day <= _info_month[ii_month - 1] ; li_day++)
 			{
@@ -613,7 +615,6 @@ namespace TeltaRex
 
 				/// 일기의 앞 세 줄
 				String[] ls_lines = (ls_diary[li_day] + "\n\n").Replace("\r", "").Split('\n');
-				ArrayList[] lal_memos = { ial_dayMemo1, ial_dayMemo2, ial_dayMemo3 };
 				for(int k = 0 ; k < 3 ; k++)
 				{
 					((Label)(lal_memos[k][j])).Text = ls_lines[k];
