@@ -159,6 +159,9 @@ namespace TeltaRex
 
 				makeCalendar();
 			}
+
+			/// 대화상자를 해제한다.
+			fsc.Dispose();
 		}
 
 		private void FormDiaryMain_Load(object sender, System.EventArgs e)
@@ -972,6 +975,9 @@ namespace TeltaRex
 			{
 				makeCalendar();
 			}
+
+			/// 대화상자를 해제한다.
+			fid.Dispose();
 		}
 	}
 }

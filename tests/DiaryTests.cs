@@ -119,15 +119,18 @@ public class DiaryTests
 	public void SetCalendarAppliesOrCancels()
 	{
 		var f = open();
+		Form shown = null;
 		foreach (string button in new[] { "buttonApply", "buttonCancel" })
 		{
 			answers["날짜 설정"] = d =>
 			{
+				shown = d;
 				get<NumericUpDown>(d, "numericUpDownYear").Value = button == "buttonApply" ? 2024 : 2030;
 				get<NumericUpDown>(d, "numericUpDownMonth").Value = 2;
 				get<Button>(d, button).PerformClick();
 			};
 			click(f, "labelSetCalendar_Click");
+			Assert.True(shown.IsDisposed);
 
 			/// 윤년 2월: 목요일에 시작해 29일까지
 			Assert.Equal("2024.2", title(f));
@@ -158,10 +161,12 @@ public class DiaryTests
 		/// 2023-03-25 는 음력 윤2월 4일, 3월 1일은 수요일이므로 칸 27
 		var f = open(2023, 3);
 		string seen = null;
+		Form shown = null;
 		Action<string, string> write = (text, button) =>
 		{
 			answers["일기 쓰기"] = d =>
 			{
+				shown = d;
 				var box = get<TextBox>(d, "textBoxDiary");
 				seen = get<Label>(d, "labelDate").Text + get<Label>(d, "labelLunarDate").Text + "|" + box.Text;
 				box.Text = text;
@@ -171,6 +176,7 @@ public class DiaryTests
 		};
 
 		write("one\r\ntwo", "buttonSave");
+		Assert.True(shown.IsDisposed);
 		Assert.Equal("2023년 3월 25일(음력 2023년 2월 4일)|", seen);
 		Assert.Equal("two", cell(f, "ial_dayMemo2", 27).Text);
 		write("three", "buttonCancel");
