@@ -691,7 +691,7 @@ namespace TeltaRex
 		/// <summary>
 		/// 음력을 양력으로 바꿈
 		/// </summary>
-		private bool LunarToSolar(int Year, int Month, int Day, bool Leaf, ref solar_t solar)
+		private bool LunarToSolar(int Year, int Month, int Day, bool Leap, ref solar_t solar)
 		{
 			int m, ly, lm, ld;
 			int ms;
@@ -723,7 +723,7 @@ namespace TeltaRex
 			/* 윤달이 있는 경우 */
 			if(_info_array[ms, m]>2)				// 윤달이 있음.
 			{
-				if (Leaf == true)
+				if (Leap == true)
 					flag =1;
 				else
 					flag =0;
