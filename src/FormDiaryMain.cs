@@ -954,16 +954,16 @@ namespace TeltaRex
 
 			/// 선택된 날의 음력 가져오기.
 			/// 음력을 양력으로 바꾼 후 이벤트가 있는지 비교하도록 한다.
-			FormDiaryMain.lunar_t fup_lunar = new FormDiaryMain.lunar_t();
+			FormDiaryMain.lunar_t lo_lunar = new FormDiaryMain.lunar_t();
 			int li_lunarYear = 0;
 			int li_lunarMonth = 0;
 			int li_lunarDay = 0;
 
-			if(SolarToLunar(ii_year, ii_month, ii_day, ref fup_lunar))
+			if(SolarToLunar(ii_year, ii_month, ii_day, ref lo_lunar))
 			{
-				li_lunarYear = fup_lunar.year_lunar;
-				li_lunarMonth = fup_lunar.month;
-				li_lunarDay = fup_lunar.day;
+				li_lunarYear = lo_lunar.year_lunar;
+				li_lunarMonth = lo_lunar.month;
+				li_lunarDay = lo_lunar.day;
 			}
 			
 			/////////////////////////////////////////////////////////////////////////////////////
